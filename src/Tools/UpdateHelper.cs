@@ -1,0 +1,195 @@
+using System;
+using System.Net;
+using System.Collections.Generic;
+using System.IO.IsolatedStorage;
+using System.IO;
+using System.Xml.Linq;
+
+namespace ConstellationWP71
+{
+    public class UpdateHelper
+    {
+        private int _k = 0;
+
+        private int K
+        {
+            set
+            {
+                _k = value;
+                if (_k >= 3 && OnDone != null)
+                {
+                    DBHelper.Instance.HaveNewData = true;
+                    OnDone(this, arg);
+                }
+            }
+            get
+            {
+                return _k;
+            }
+        }
+
+        private UpdateEventArgs arg=new UpdateEventArgs();
+
+        public void Update()
+        {
+            arg.IsSuccess = true;
+            PathHelper.Remove();
+            PathHelper.CreateDirectory("ConstellationWP7Data", true);
+            DownConstellationTextXML();
+            DownConstellationXML();
+            DownConfigXML();
+        }
+        #region "下载文件"
+        public void DownConstellationTextXML()
+        {
+            HttpWebRequest request = WebRequest.Create("http://data.example/Data/ConstellationText.xml") as HttpWebRequest;
+            request.BeginGetResponse(new AsyncCallback(ConstellationTextCallback), request);
+        }
+
+        private void ConstellationTextCallback(IAsyncResult ar)
+        {
+            HttpWebRequest request = ar.AsyncState as HttpWebRequest;
+            try
+            {
+                using (HttpWebResponse response = request.EndGetResponse(ar) as HttpWebResponse)
+                {
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication();
+
+                        if (PathHelper.CheckFile("ConstellationWP7Data/ConstellationText.xml"))
+                        {
+                            PathHelper.DeleteFile("ConstellationWP7Data/ConstellationText.xml");
+                        }
+
+                        //xml替换
+                        XDocument doc = XDocument.Load(stream);
+                        //xml保存
+                        using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/ConstellationText.xml", FileMode.Create, isStorage)))
+                        {
+                            sw.Write(doc.ToString());
+                        }
+                        isStorage.Dispose();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                arg.IsSuccess = false;
+            }
+            finally
+            {
+                K++;
+            }
+
+        }
+
+        public void DownConstellationXML()
+        {
+            HttpWebRequest request = WebRequest.Create("http://data.example/Data/Constellation.xml") as HttpWebRequest;
+            request.BeginGetResponse(new AsyncCallback(ConstellationCallback), request);
+        }
+
+        private void ConstellationCallback(IAsyncResult ar)
+        {
+            HttpWebRequest request = ar.AsyncState as HttpWebRequest;
+            try
+            {
+                using (HttpWebResponse response = request.EndGetResponse(ar) as HttpWebResponse)
+                {
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication();
+
+                        if (PathHelper.CheckFile("ConstellationWP7Data/Constellation.xml"))
+                        {
+                            PathHelper.DeleteFile("ConstellationWP7Data/Constellation.xml");
+                        }
+
+                        //xml替换
+                        XDocument doc = XDocument.Load(stream);
+
+                        //xml保存
+                        using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/Constellation.xml", FileMode.Create, isStorage), System.Text.Encoding.UTF8))
+                        {
+                            sw.Write(doc.ToString());
+                        }
+                        isStorage.Dispose();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                arg.IsSuccess = false;
+            }
+            finally
+            {
+                K++;
+            }
+
+        }
+
+        public void DownConfigXML()
+        {
+            HttpWebRequest request = WebRequest.Create("http://data.example/Data/Config.xml") as HttpWebRequest;
+            request.BeginGetResponse(new AsyncCallback(ConfigtCallback), request);
+        }
+
+        private void ConfigtCallback(IAsyncResult ar)
+        {
+            HttpWebRequest request = ar.AsyncState as HttpWebRequest;
+            try
+            {
+                using (HttpWebResponse response = request.EndGetResponse(ar) as HttpWebResponse)
+                {
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication();
+
+                        if (PathHelper.CheckFile("ConstellationWP7Data/Config.xml"))
+                        {
+                            PathHelper.DeleteFile("ConstellationWP7Data/Config.xml");
+                        }
+
+                        //xml替换
+                        XDocument doc = XDocument.Load(stream);
+
+                        //xml保存
+                        using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/Config.xml", FileMode.Create, isStorage)))
+                        {
+                            sw.Write(doc.ToString());
+                        }
+                        isStorage.Dispose();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                arg.IsSuccess = false;
+            }
+            finally
+            {
+                K++;
+            }
+
+        }
+        #endregion
+        public event EventHandler OnDone;
+    }
+
+    public class UpdateEventArgs : EventArgs
+    {
+        private bool _isSuccess;
+        public bool IsSuccess
+        {
+            set
+            {
+                _isSuccess = value;
+            }
+            get
+            {
+                return _isSuccess;
+            }
+        }
+    }
+}
