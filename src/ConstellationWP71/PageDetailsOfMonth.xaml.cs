@@ -7,7 +7,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 using Microsoft.Phone.Controls;
-using System.Net;
 using ConstellationWP71.Common;
 using ConstellationWP71.ProxyService;
 

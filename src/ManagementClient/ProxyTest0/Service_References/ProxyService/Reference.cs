@@ -53,19 +53,8 @@ namespace ConstellationWP71.ProxyService {
         
         private System.Threading.SendOrPostCallback onCloseCompletedDelegate;
         
-        public MainServiceSoapClient() {
-        }
-        
-        public MainServiceSoapClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public MainServiceSoapClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public MainServiceSoapClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
+        public MainServiceSoapClient() : 
+                base(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress("http://service.example/MainService.asmx")) {
         }
         
         public MainServiceSoapClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows;
+using ConstellationWP71;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ConstellationWP71.Tests
+{
+    /// <summary>
+    /// 像外壳一样经由 PhoneHost 启动应用；每次启动如同新的进程（DBHelper 单例重建）
+    /// </summary>
+    public static class AppHost
+    {
+        public static readonly List<string> Messages = new List<string>();
+        public static MessageBoxResult Answer = MessageBoxResult.OK;
+
+        public static void Reset()
+        {
+            Directory.SetCurrentDirectory(AppContext.BaseDirectory);
+            typeof(DBHelper).GetField("db", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            DBHelper.CurrentConstellation = null;
+            Messages.Clear();
+            Answer = MessageBoxResult.OK;
+            PhoneHost.MessageBoxHandler = (caption, text, button) =>
+            {
+                Messages.Add(text);
+                return button == MessageBoxButton.OKCancel ? Answer : MessageBoxResult.OK;
+            };
+        }
+
+        public static void Launch()
+        {
+            Reset();
+            PhoneHost.Launch(() => new App());
+        }
+
+        public static T Page<T>() where T : class
+        {
+            Assert.IsType<T>(PhoneHost.Page);
+            return PhoneHost.Page as T;
+        }
+    }
+}
