@@ -140,6 +140,11 @@ namespace System.Windows.Controls
 
     public class RadioButton : ButtonBase
     {
+        public RadioButton()
+        {
+            IsChecked = false;
+        }
+
         public bool? IsChecked { get; set; }
         public string GroupName { get; set; }
 

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows;
+using System.Windows.Controls;
 using ConstellationWP71;
+using ConstellationWP71.UC;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -32,10 +34,23 @@ namespace ConstellationWP71.Tests
             };
         }
 
-        public static void Launch()
+        /// <summary>
+        /// 启动应用；rootPage 如同设置中保存的首页
+        /// </summary>
+        public static void Launch(string rootPage = null)
         {
             Reset();
+            if (rootPage != null)
+            {
+                DBHelper.Instance.RootPage = rootPage;
+            }
             PhoneHost.Launch(() => new App());
+        }
+
+        public static string Text(string name)
+        {
+            UIElement element = PhoneHost.Find(PhoneHost.Page, name);
+            return element is TextBlock ? ((TextBlock)element).Text : ((ScrollableTextBlock)element).Text;
         }
 
         public static T Page<T>() where T : class
