@@ -47,6 +47,18 @@ namespace ConstellationWP71.Tests
             PhoneHost.Launch(() => new App());
         }
 
+        /// <summary>
+        /// 等待经线程池完成的请求（如 WebUtility、UpdateHelper）
+        /// </summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 40 && !condition(); i++)
+            {
+                PhoneHost.RunUntilIdle();
+            }
+            Assert.True(condition());
+        }
+
         public static string Text(string name)
         {
             UIElement element = PhoneHost.Find(PhoneHost.Page, name);
@@ -57,6 +69,27 @@ namespace ConstellationWP71.Tests
         {
             Assert.IsType<T>(PhoneHost.Page);
             return PhoneHost.Page as T;
+        }
+    }
+
+    /// <summary>
+    /// 功能测试的基类：每个测试前后删除下载的数据
+    /// </summary>
+    public abstract class AppTest : IDisposable
+    {
+        protected AppTest()
+        {
+            PathHelper.Remove();
+        }
+
+        public void Dispose()
+        {
+            PathHelper.Remove();
+        }
+
+        protected static Panel Panel(string name)
+        {
+            return (Panel)PhoneHost.Find(PhoneHost.Page, name);
         }
     }
 }

@@ -12,23 +12,8 @@ namespace ConstellationWP71.Tests
     /// <summary>
     /// 不需要服务器的功能，如外壳那样经由 PhoneHost 操作
     /// </summary>
-    public class JobTests : IDisposable
+    public class JobTests : AppTest
     {
-        public JobTests()
-        {
-            PathHelper.Remove();
-        }
-
-        public void Dispose()
-        {
-            PathHelper.Remove();
-        }
-
-        private static Panel Panel(string name)
-        {
-            return (Panel)PhoneHost.Find(PhoneHost.Page, name);
-        }
-
         [Fact]
         public void LaunchOpensTheHomeListAndBackLeavesTheApp()
         {
@@ -183,7 +168,7 @@ namespace ConstellationWP71.Tests
             AppHost.Launch(rootPage);
             var home = PhoneHost.Page;
             foreach (var target in new[] { Tuple.Create("说明", typeof(PageDescription)), Tuple.Create("更新", typeof(PageUpdate)),
-                Tuple.Create("设置", typeof(PageSet)), Tuple.Create("关于", typeof(PageAbout)) })
+                Tuple.Create("设置", typeof(PageSet)), Tuple.Create("关于", typeof(PageAbout)), Tuple.Create("资讯", typeof(NewsListPage)) })
             {
                 Assert.True(PhoneHost.Tap(target.Item1));
                 Assert.IsType(target.Item2, PhoneHost.Page);
