@@ -88,29 +88,6 @@ namespace System.Windows.Controls
         public ImageSource Source { get; set; }
     }
 
-    public class UserControl : FrameworkElement
-    {
-        private UIElement content;
-
-        public UIElement Content
-        {
-            get { return content; }
-            set
-            {
-                content = value;
-                if (value != null)
-                {
-                    value.VisualParent = this;
-                }
-            }
-        }
-
-        internal override IEnumerable<UIElement> VisualChildren
-        {
-            get { return content == null ? new UIElement[0] : new[] { content }; }
-        }
-    }
-
     public class ContentControl : FrameworkElement
     {
         private object content;
@@ -132,6 +109,10 @@ namespace System.Windows.Controls
         {
             get { return content is UIElement ? new[] { (UIElement)content } : new UIElement[0]; }
         }
+    }
+
+    public class UserControl : ContentControl
+    {
     }
 
     public class Button : ButtonBase

@@ -1,6 +1,7 @@
 // 代替 Windows Phone 7.1 的宿主部分：启动应用、排空调度器、轻触/滑动/输入/返回，并把当前页面写成文本。
 // 外壳（stubs/PhoneShell）与测试都经由它驱动应用。
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -50,8 +51,7 @@ namespace System.Windows
             UIElement element = Find(Page, parts[0]);
             if (element == null)
             {
-                ApplicationBarMenuItem item = Page.ApplicationBar == null ? null : Page.ApplicationBar.Buttons.Cast<ApplicationBarMenuItem>()
-                    .Concat(Page.ApplicationBar.MenuItems.Cast<ApplicationBarMenuItem>()).FirstOrDefault(i => i.Text == target);
+                ApplicationBarMenuItem item = ApplicationBarItems().FirstOrDefault(i => i.Text == target);
                 if (item == null)
                 {
                     return false;
@@ -125,10 +125,16 @@ namespace System.Windows
             Print(Page, 1, text);
             if (Page.ApplicationBar != null)
             {
-                text.AppendLine("[ApplicationBar] " + string.Join(" | ", Page.ApplicationBar.Buttons.Cast<ApplicationBarMenuItem>()
-                    .Concat(Page.ApplicationBar.MenuItems.Cast<ApplicationBarMenuItem>()).Select(i => i.Text)));
+                text.AppendLine("[ApplicationBar] " + string.Join(" | ", ApplicationBarItems().Select(i => i.Text)));
             }
             return text.ToString();
+        }
+
+        private static IEnumerable<ApplicationBarMenuItem> ApplicationBarItems()
+        {
+            ApplicationBar bar = Page.ApplicationBar;
+            return bar == null ? Enumerable.Empty<ApplicationBarMenuItem>()
+                : bar.Buttons.Cast<ApplicationBarMenuItem>().Concat(bar.MenuItems.Cast<ApplicationBarMenuItem>());
         }
 
         private static void Press(UIElement element, Point down, Point up)
