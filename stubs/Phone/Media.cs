@@ -1,6 +1,8 @@
 // 代替 Windows Phone 7.1 运行时（Silverlight）：画刷、图像、动画与调度器中本程序用到的类型。
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 
 namespace System.Windows.Media
@@ -90,15 +92,38 @@ namespace System.Windows.Media.Imaging
 
 namespace System.Windows.Media.Animation
 {
-    // 动画不播放：Begin 经调度器直接引发 Completed
+    // 动画不播放：Begin 经调度器把每个动画的目标属性（在含它的页面中按 TargetName 查找）设为终值，再引发 Completed
     public class Storyboard : DependencyObject
     {
+        public Storyboard()
+        {
+            Children = new List<Timeline>();
+        }
+
+        public List<Timeline> Children { get; private set; }
+        internal FrameworkElement Owner { get; set; }
         public event EventHandler Completed;
+
+        public static void SetTargetName(Timeline element, string name)
+        {
+            element.TargetName = name;
+        }
+
+        public static void SetTargetProperty(Timeline element, string path)
+        {
+            element.TargetProperty = path;
+        }
 
         public void Begin()
         {
             Dispatcher.BeginInvoke(() =>
             {
+                foreach (ObjectAnimationUsingKeyFrames animation in Children)
+                {
+                    object target = Owner.FindName(animation.TargetName);
+                    PropertyInfo property = target.GetType().GetProperty(animation.TargetProperty);
+                    property.SetValue(target, XamlLoader.Convert((string)animation.KeyFrames.Last().Value, property.PropertyType));
+                }
                 if (Completed != null)
                 {
                     Completed(this, EventArgs.Empty);
@@ -109,6 +134,27 @@ namespace System.Windows.Media.Animation
         public void Stop()
         {
         }
+    }
+
+    public class Timeline : DependencyObject
+    {
+        internal string TargetName { get; set; }
+        internal string TargetProperty { get; set; }
+    }
+
+    public class ObjectAnimationUsingKeyFrames : Timeline
+    {
+        public ObjectAnimationUsingKeyFrames()
+        {
+            KeyFrames = new List<DiscreteObjectKeyFrame>();
+        }
+
+        public List<DiscreteObjectKeyFrame> KeyFrames { get; private set; }
+    }
+
+    public class DiscreteObjectKeyFrame : DependencyObject
+    {
+        public object Value { get; set; }
     }
 }
 

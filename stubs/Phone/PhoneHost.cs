@@ -105,9 +105,10 @@ namespace System.Windows
             PhoneApplicationService.Current.RaiseClosing();
         }
 
+        // 折叠的元素及其内容找不到，也轻触不到
         public static UIElement Find(UIElement root, string name)
         {
-            foreach (UIElement child in root.VisualChildren)
+            foreach (UIElement child in root.VisualChildren.Where(c => c.Visibility == Visibility.Visible))
             {
                 FrameworkElement element = child as FrameworkElement;
                 UIElement found = element != null && element.Name == name ? child : Find(child, name);

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Controls;
 using System.Windows.Media;
+using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using System.Xml.Linq;
 
@@ -51,6 +52,10 @@ namespace System.Windows
                 throw new InvalidOperationException("未知的元素类型：" + element.Name);
             }
             object created = Activator.CreateInstance(type);
+            if (created is Storyboard)
+            {
+                ((Storyboard)created).Owner = component as FrameworkElement;
+            }
             Fill(created, element, component, names);
             return created;
         }
@@ -129,7 +134,7 @@ namespace System.Windows
             }
         }
 
-        private static object Convert(string value, Type type)
+        internal static object Convert(string value, Type type)
         {
             Type plain = Nullable.GetUnderlyingType(type) ?? type;
             if (plain == typeof(string) || plain == typeof(object))

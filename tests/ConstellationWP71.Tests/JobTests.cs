@@ -83,20 +83,26 @@ namespace ConstellationWP71.Tests
 
             var items = Panel("moveCanvas").Children.Cast<ImageItem>().ToList();
             Assert.Equal(12, items.Count);
+            Assert.Null(PhoneHost.Find(page, "constellationDes"));
             int front = items.FindIndex(i => i.Opacity == 1);
             string name = ((TextBlock)PhoneHost.Find(items[front], "tbName")).Text;
             PhoneHost.Tap("moveCanvas/" + front);
+            Assert.NotNull(PhoneHost.Find(page, "constellationDes"));
             Assert.Equal(name, AppHost.Text("txtTitle"));
             Assert.Equal(DBHelper.Instance.ConstellationList[front].Mark, AppHost.Text("txtMark"));
 
-            // 选中时停止旋转，btnHide 隐藏详细后继续旋转
+            // 选中时停止旋转；返回后详细已隐藏，btnHide 隐藏详细后继续旋转
             double[] selected = items.Select(i => i.Opacity).ToArray();
             PhoneHost.RunUntilIdle();
             Assert.Equal(selected, items.Select(i => i.Opacity));
             PhoneHost.Tap("constellationDes");
             Assert.Equal(name, AppHost.Text("tbName"));
             PhoneHost.Back();
+            Assert.Null(PhoneHost.Find(page, "constellationDes"));
+            PhoneHost.Tap("moveCanvas/" + items.FindIndex(i => i.Opacity == 1));
+            selected = items.Select(i => i.Opacity).ToArray();
             PhoneHost.Tap("btnHide");
+            Assert.Null(PhoneHost.Find(page, "constellationDes"));
             Assert.NotEqual(selected, items.Select(i => i.Opacity));
         }
 
