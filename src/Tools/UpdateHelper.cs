@@ -79,7 +79,7 @@ namespace ConstellationWP71
             }
             finally
             {
-                K++;
+                lock (this) { K++; }
             }
 
         }
@@ -124,7 +124,7 @@ namespace ConstellationWP71
             }
             finally
             {
-                K++;
+                lock (this) { K++; }
             }
 
         }
@@ -169,7 +169,7 @@ namespace ConstellationWP71
             }
             finally
             {
-                K++;
+                lock (this) { K++; }
             }
 
         }
