@@ -193,7 +193,7 @@ namespace System.Windows.Threading
             Interlocked.Decrement(ref operations);
         }
 
-        // 执行队列，直到空闲 idle 时长（计时器的 Tick 不算；等待中的异步操作最多等 timeout）
+        // 执行队列，直到空闲 idle 时长（计时器的 Tick 不算；等待中的异步操作和线程池中排队的工作最多等 timeout）
         internal void RunUntilIdle(TimeSpan idle, TimeSpan timeout)
         {
             DateTime start = DateTime.UtcNow;
@@ -219,7 +219,7 @@ namespace System.Windows.Threading
                 }
                 DateTime now = DateTime.UtcNow;
                 TimeSpan left = idle - (now - last);
-                if (left <= TimeSpan.Zero && (operations <= 0 || now - start > timeout))
+                if (left <= TimeSpan.Zero && ((operations <= 0 && ThreadPool.PendingWorkItemCount == 0) || now - start > timeout))
                 {
                     return;
                 }
