@@ -55,21 +55,21 @@ namespace ConstellationWP71
                 {
                     using (Stream stream = response.GetResponseStream())
                     {
-                        IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication();
-
-                        if (PathHelper.CheckFile("ConstellationWP7Data/ConstellationText.xml"))
+                        using (IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication())
                         {
-                            PathHelper.DeleteFile("ConstellationWP7Data/ConstellationText.xml");
-                        }
+                            if (PathHelper.CheckFile("ConstellationWP7Data/ConstellationText.xml"))
+                            {
+                                PathHelper.DeleteFile("ConstellationWP7Data/ConstellationText.xml");
+                            }
 
-                        //xml替换
-                        XDocument doc = XDocument.Load(stream);
-                        //xml保存
-                        using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/ConstellationText.xml", FileMode.Create, isStorage)))
-                        {
-                            sw.Write(doc.ToString());
+                            //xml替换
+                            XDocument doc = XDocument.Load(stream);
+                            //xml保存
+                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/ConstellationText.xml", FileMode.Create, isStorage)))
+                            {
+                                sw.Write(doc.ToString());
+                            }
                         }
-                        isStorage.Dispose();
                     }
                 }
             }
@@ -99,22 +99,22 @@ namespace ConstellationWP71
                 {
                     using (Stream stream = response.GetResponseStream())
                     {
-                        IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication();
-
-                        if (PathHelper.CheckFile("ConstellationWP7Data/Constellation.xml"))
+                        using (IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication())
                         {
-                            PathHelper.DeleteFile("ConstellationWP7Data/Constellation.xml");
-                        }
+                            if (PathHelper.CheckFile("ConstellationWP7Data/Constellation.xml"))
+                            {
+                                PathHelper.DeleteFile("ConstellationWP7Data/Constellation.xml");
+                            }
 
-                        //xml替换
-                        XDocument doc = XDocument.Load(stream);
+                            //xml替换
+                            XDocument doc = XDocument.Load(stream);
 
-                        //xml保存
-                        using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/Constellation.xml", FileMode.Create, isStorage), System.Text.Encoding.UTF8))
-                        {
-                            sw.Write(doc.ToString());
+                            //xml保存
+                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/Constellation.xml", FileMode.Create, isStorage), System.Text.Encoding.UTF8))
+                            {
+                                sw.Write(doc.ToString());
+                            }
                         }
-                        isStorage.Dispose();
                     }
                 }
             }
@@ -144,22 +144,22 @@ namespace ConstellationWP71
                 {
                     using (Stream stream = response.GetResponseStream())
                     {
-                        IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication();
-
-                        if (PathHelper.CheckFile("ConstellationWP7Data/Config.xml"))
+                        using (IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication())
                         {
-                            PathHelper.DeleteFile("ConstellationWP7Data/Config.xml");
-                        }
+                            if (PathHelper.CheckFile("ConstellationWP7Data/Config.xml"))
+                            {
+                                PathHelper.DeleteFile("ConstellationWP7Data/Config.xml");
+                            }
 
-                        //xml替换
-                        XDocument doc = XDocument.Load(stream);
+                            //xml替换
+                            XDocument doc = XDocument.Load(stream);
 
-                        //xml保存
-                        using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/Config.xml", FileMode.Create, isStorage)))
-                        {
-                            sw.Write(doc.ToString());
+                            //xml保存
+                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/Config.xml", FileMode.Create, isStorage)))
+                            {
+                                sw.Write(doc.ToString());
+                            }
                         }
-                        isStorage.Dispose();
                     }
                 }
             }

@@ -58,7 +58,7 @@ namespace ConstellationWP71.Tests
             PhoneHost.Tap("spMonthMenu/2");
             AppHost.Page<PageDetailsOfMonth>();
             var query = PhoneHost.Page.NavigationContext.QueryString;
-            Assert.Equal(new[] { "5", "2011", "3" }, new[] { query["ConstellationID"], query["YearID"], query["MonthID"] });
+            Assert.Equal(new[] { "5", DateTime.Now.Year.ToString(), "3" }, new[] { query["ConstellationID"], query["YearID"], query["MonthID"] });
         }
 
         [Fact]

@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -25,6 +29,9 @@ namespace ConstellationWP71.Tests
         [Fact]
         public void MonthlyFortuneShowsTheServersTextOrSaysItHasNone()
         {
+            // 服务器存的是今年的运程
+            string fortune = Path.Combine(server.DataPath, "Fortune.xml");
+            File.WriteAllText(fortune, File.ReadAllText(fortune).Replace("2026", DateTime.Now.Year.ToString()));
             AppHost.Launch();
             PhoneHost.Tap("svList/4");
             PhoneHost.Tap("spMonthMenu/2");
@@ -75,6 +82,28 @@ namespace ConstellationWP71.Tests
             Assert.Equal("金牛座的理财小贴士", AppHost.Text("tbTitle"));
             Assert.Equal("金牛座天生善于理财，不妨每月记账，让储蓄更有计划。", AppHost.Text("stb"));
             Assert.Equal(new DateTime(2011, 9, 15, 9, 0, 0).ToString(), AppHost.Text("tbDate"));
+
+            // 服务器收到请求却迟迟不答：加载提示一直显示；连接断开后提示加载失败
+            TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
+            slow.Start();
+            ServerFixture.UseProxy("http://127.0.0.1:" + ((IPEndPoint)slow.LocalEndpoint).Port);
+            PhoneHost.Page.NavigationService.Navigate(new Uri("/NewsPage.xaml?ID=3", UriKind.Relative));
+            UIElement loading = (UIElement)PhoneHost.Page.FindName("uCLoading1");
+            Visibility whileWaiting = Visibility.Collapsed;
+            Task.Run(() =>
+            {
+                using (TcpClient client = slow.AcceptTcpClient())
+                {
+                    client.GetStream().Read(new byte[4096], 0, 4096);
+                    Thread.Sleep(300);
+                    whileWaiting = loading.Visibility;
+                }
+                slow.Stop();
+            });
+            PhoneHost.RunUntilIdle();
+            Assert.Equal(Visibility.Visible, whileWaiting);
+            Assert.Equal(Visibility.Collapsed, loading.Visibility);
+            Assert.Equal("加载数据失败，请稍候重试。", AppHost.Text("stb"));
         }
 
         [Fact]

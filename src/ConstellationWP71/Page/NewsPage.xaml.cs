@@ -49,15 +49,17 @@ namespace ConstellationWP71
                           this.stb.Text = e.Result.Content;
                           this.tbDate.Text = e.Result.PublishDate.ToString();
                       }
+                      else
+                      {
+                          this.stb.Text = "加载数据失败，请稍候重试。";
+                      }
+                      this.uCLoading1.Hide();
                   });
                    proxy.GetNewsAsync(id);
                }
                catch
                {
                    this.stb.Text = "加载数据失败，请稍候重试。";
-               }
-               finally
-               {
                    this.uCLoading1.Hide();
                }
            });

@@ -58,8 +58,8 @@ namespace ConstellationWP71
             if (Debugger.IsAttached)
             {
                 Debugger.Break();
-                MessageBox.Show("应用程序出现严重错误，即将退出！ 您可以将发生异常的操作描述及异常消息反馈给我们(feedback@mail.example)，以便我们在下一版本中尽可能修复问题。谢谢您的支持！" + e.ExceptionObject.ToString(), "严重错误", MessageBoxButton.OK);
             }
+            MessageBox.Show("应用程序出现严重错误，即将退出！ 您可以将发生异常的操作描述及异常消息反馈给我们(feedback@mail.example)，以便我们在下一版本中尽可能修复问题。谢谢您的支持！" + e.ExceptionObject.ToString(), "严重错误", MessageBoxButton.OK);
         }
 
         private void InitializePhoneApplication()

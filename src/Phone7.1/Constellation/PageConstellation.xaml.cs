@@ -114,6 +114,7 @@ namespace ConstellationWP71
                 else
                 {
                     MessageBox.Show("数据无效！", "提示", MessageBoxButton.OK); 
+                    loading.Hide();
                 }
             }
             catch (Exception ex)
@@ -164,7 +165,7 @@ namespace ConstellationWP71
             string month = (string)uc.Tag;
             if (!string.IsNullOrEmpty(constellationID) && !string.IsNullOrEmpty(month))
             {
-                string path = string.Format("/PageDetailsOfMonth.xaml?ConstellationID={0}&YearID={1}&MonthID={2}", constellationID, "2011", month);
+                string path = string.Format("/PageDetailsOfMonth.xaml?ConstellationID={0}&YearID={1}&MonthID={2}", constellationID, DateTime.Now.Year, month);
                 NavigationService.Navigate(new Uri(path, UriKind.Relative));
             }
         }
