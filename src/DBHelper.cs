@@ -58,7 +58,7 @@ namespace ConstellationWP71
         /// 本对象单例。
         /// </summary>
         private static DBHelper db = null;
-        private static object o = new object();
+        private static object syncRoot = new object();
         /// <summary>
         /// 本对象单例。
         /// </summary>
@@ -68,7 +68,7 @@ namespace ConstellationWP71
             {
                 if (db == null)
                 {
-                    lock (o)
+                    lock (syncRoot)
                     {
                         if (db == null)
                         {

@@ -52,7 +52,7 @@ namespace ConstellationWP71
                 foreach (ConstellationModel model in list)
                 {
                     ImageItem obj = new ImageItem();
-                    obj.obj.ImageSource = model.ImageIcon;
+                    obj.imgICO.ImageSource = model.ImageIcon;
                     obj.tbName.Text = model.Name;
                     obj.MouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(image_MouseLeftButtonDown);
 
@@ -69,7 +69,7 @@ namespace ConstellationWP71
             }
             catch
             {
-                RreeTimer();
+                FreeTimer();
             }
         }
 
@@ -124,7 +124,7 @@ namespace ConstellationWP71
             }        
         }
 
-        private void RreeTimer()
+        private void FreeTimer()
         {
             if (timer != null)
             {
@@ -162,7 +162,7 @@ namespace ConstellationWP71
             }
             catch
             {
-                RreeTimer();
+                FreeTimer();
             }
         }
 
@@ -185,7 +185,7 @@ namespace ConstellationWP71
                     if (model != null)
                     {
                         currentConstellation = model;
-                        iCO.ImageSource = model.ImageIcon;
+                        imgICO.ImageSource = model.ImageIcon;
                         txtTitle.Text = model.Name;
                         txtMark.Text = model.Mark;
                         isSelected = true;

@@ -53,7 +53,7 @@ namespace ConstellationWP71
                         ucMenu = new UCMonthMenu();
                         ucMenu.ButtonText = mm.MonthText;
                         ucMenu.Tag = mm.MonthID;
-                        ucMenu.MouseLeftButtonUp += btnMontn_MouseLeftButtonUp;
+                        ucMenu.MouseLeftButtonUp += btnMonth_MouseLeftButtonUp;
                         spMonthMenu.Children.Add(ucMenu);
                     }
                     if (DBHelper.CurrentConstellation!=null )
@@ -159,7 +159,7 @@ namespace ConstellationWP71
         }
 
 
-        private void btnMontn_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        private void btnMonth_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             UCMonthMenu uc = (UCMonthMenu)sender;
             string month = (string)uc.Tag;

@@ -9,14 +9,14 @@ namespace ConstellationWP71
 {
     public class UpdateHelper
     {
-        private int _k = 0;
+        private int _finishedCount = 0;
 
-        private int K
+        private int FinishedCount
         {
             set
             {
-                _k = value;
-                if (_k >= 3 && OnDone != null)
+                _finishedCount = value;
+                if (_finishedCount >= 3 && OnDone != null)
                 {
                     DBHelper.Instance.HaveNewData = true;
                     OnDone(this, arg);
@@ -24,7 +24,7 @@ namespace ConstellationWP71
             }
             get
             {
-                return _k;
+                return _finishedCount;
             }
         }
 
@@ -79,7 +79,7 @@ namespace ConstellationWP71
             }
             finally
             {
-                lock (this) { K++; }
+                lock (this) { FinishedCount++; }
             }
 
         }
@@ -124,7 +124,7 @@ namespace ConstellationWP71
             }
             finally
             {
-                lock (this) { K++; }
+                lock (this) { FinishedCount++; }
             }
 
         }
@@ -132,10 +132,10 @@ namespace ConstellationWP71
         public void DownConfigXML()
         {
             HttpWebRequest request = WebRequest.Create("http://data.example/Data/Config.xml") as HttpWebRequest;
-            request.BeginGetResponse(new AsyncCallback(ConfigtCallback), request);
+            request.BeginGetResponse(new AsyncCallback(ConfigCallback), request);
         }
 
-        private void ConfigtCallback(IAsyncResult ar)
+        private void ConfigCallback(IAsyncResult ar)
         {
             HttpWebRequest request = ar.AsyncState as HttpWebRequest;
             try
@@ -169,7 +169,7 @@ namespace ConstellationWP71
             }
             finally
             {
-                lock (this) { K++; }
+                lock (this) { FinishedCount++; }
             }
 
         }
