@@ -18,7 +18,6 @@ namespace ConstellationWP71
         double degree;
         DispatcherTimer timer;
         bool isSelected;
-        Point p;
         Point mousePosition;
 
         double centerX = 240;
@@ -145,14 +144,14 @@ namespace ConstellationWP71
                     double x = width * Math.Sin(temp);
                     double y = height * Math.Cos(temp);
 
-                    ImageItem imgItem = objList[i] as ImageItem;
+                    ImageItem imgItem = objList[i];
 
                     //大小倍数
                     double scale = (2 * height - y) / (2.8 * height + itemHeight / 2);
 
                     Canvas.SetLeft(imgItem, centerX + x - itemWidth / 2 * scale);
                     Canvas.SetTop(imgItem, centerY - y - itemHeight / 2 * scale);
-                    Canvas.SetZIndex(imgItem, int.Parse(Math.Ceiling(objList.Count * scale).ToString()));
+                    Canvas.SetZIndex(imgItem, (int)Math.Ceiling(objList.Count * scale));
 
                     imgItem.RenderTransform.SetValue(ScaleTransform.ScaleXProperty, scale);
                     imgItem.RenderTransform.SetValue(ScaleTransform.ScaleYProperty, scale);
@@ -210,8 +209,7 @@ namespace ConstellationWP71
         {
             if (!isSelected)
             {
-                p = e.GetPosition(null);
-                offset = p.X - mousePosition.X > 0 ? -0.5 : 0.5;
+                offset = e.GetPosition(null).X - mousePosition.X > 0 ? -0.5 : 0.5;
                 mousePosition.X = mousePosition.Y = 0;
             }
         }

@@ -34,7 +34,7 @@ namespace ConstellationWP71
         {
             arg.IsSuccess = true;
             PathHelper.Remove();
-            PathHelper.CreateDirectory("ConstellationWP7Data", true);
+            PathHelper.CreateDirectory(DBHelper.DataDirectory, true);
             DownConstellationTextXML();
             DownConstellationXML();
             DownConfigXML();
@@ -57,15 +57,15 @@ namespace ConstellationWP71
                     {
                         using (IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication())
                         {
-                            if (PathHelper.CheckFile("ConstellationWP7Data/ConstellationText.xml"))
+                            if (PathHelper.CheckFile(DBHelper.DataDirectory + "/" + DBHelper.ConstellationTextFile))
                             {
-                                PathHelper.DeleteFile("ConstellationWP7Data/ConstellationText.xml");
+                                PathHelper.DeleteFile(DBHelper.DataDirectory + "/" + DBHelper.ConstellationTextFile);
                             }
 
                             //xml替换
                             XDocument doc = XDocument.Load(stream);
                             //xml保存
-                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/ConstellationText.xml", FileMode.Create, isStorage)))
+                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream(DBHelper.DataDirectory + "/" + DBHelper.ConstellationTextFile, FileMode.Create, isStorage)))
                             {
                                 sw.Write(doc.ToString());
                             }
@@ -101,16 +101,16 @@ namespace ConstellationWP71
                     {
                         using (IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication())
                         {
-                            if (PathHelper.CheckFile("ConstellationWP7Data/Constellation.xml"))
+                            if (PathHelper.CheckFile(DBHelper.DataDirectory + "/" + DBHelper.ConstellationFile))
                             {
-                                PathHelper.DeleteFile("ConstellationWP7Data/Constellation.xml");
+                                PathHelper.DeleteFile(DBHelper.DataDirectory + "/" + DBHelper.ConstellationFile);
                             }
 
                             //xml替换
                             XDocument doc = XDocument.Load(stream);
 
                             //xml保存
-                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/Constellation.xml", FileMode.Create, isStorage), System.Text.Encoding.UTF8))
+                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream(DBHelper.DataDirectory + "/" + DBHelper.ConstellationFile, FileMode.Create, isStorage), System.Text.Encoding.UTF8))
                             {
                                 sw.Write(doc.ToString());
                             }
@@ -146,16 +146,16 @@ namespace ConstellationWP71
                     {
                         using (IsolatedStorageFile isStorage = IsolatedStorageFile.GetUserStoreForApplication())
                         {
-                            if (PathHelper.CheckFile("ConstellationWP7Data/Config.xml"))
+                            if (PathHelper.CheckFile(DBHelper.DataDirectory + "/" + DBHelper.ConfigFile))
                             {
-                                PathHelper.DeleteFile("ConstellationWP7Data/Config.xml");
+                                PathHelper.DeleteFile(DBHelper.DataDirectory + "/" + DBHelper.ConfigFile);
                             }
 
                             //xml替换
                             XDocument doc = XDocument.Load(stream);
 
                             //xml保存
-                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream("ConstellationWP7Data/Config.xml", FileMode.Create, isStorage)))
+                            using (StreamWriter sw = new StreamWriter(new IsolatedStorageFileStream(DBHelper.DataDirectory + "/" + DBHelper.ConfigFile, FileMode.Create, isStorage)))
                             {
                                 sw.Write(doc.ToString());
                             }
